@@ -1,5 +1,5 @@
 // Stand-in for the MyPlotCtrl ActiveX control, a renderer that can't be had here: it keeps the values it is
-// given and hands them back, and Activate does the part of AxHost that creates and attaches it on Windows.
+// given and hands them back, and Activate attaches it to a host as AxHost does on Windows.
 namespace ATLServerLib
 {
     using System.IO;
